@@ -34,6 +34,43 @@ namespace PDFCreator
 namespace PDFCreator
 {
 	/// <summary>
+	/// The server's outgoing interface as .NET code sees it. The runtime, or a caller doing its
+	/// part, makes the event provider named here for a server object cast to this interface.
+	/// </summary>
+	[ComEventInterface(typeof(__clsPDFCreator), typeof(__clsPDFCreator_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface __clsPDFCreator_Event
+	{
+		event __clsPDFCreator_eReadyEventHandler eReady;
+		event __clsPDFCreator_eErrorEventHandler eError;
+	}
+}
+
+namespace PDFCreator
+{
+	/// <summary>
+	/// The server's options object. It is only handed back and forth, so it declares no members.
+	/// </summary>
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("47963D5F-C0D7-4C10-AEBA-E0D48944D36D")]
+	public interface clsPDFCreatorOptions
+	{
+	}
+}
+
+namespace PDFCreator
+{
+	/// <summary>
+	/// The server's information on a spooled print job. It is only handed back, so it declares no
+	/// members.
+	/// </summary>
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("FA83B77B-C5CE-43B3-9540-83A5410EEA43")]
+	public interface clsPDFCreatorInfoSpoolFile
+	{
+	}
+}
+
+namespace PDFCreator
+{
+	/// <summary>
 	/// Each get_/set_ pair shares one DispId because they are the getter and setter of a single COM
 	/// property. The DispIds must match the server's type library exactly.
 	/// </summary>
@@ -357,7 +394,7 @@ namespace PDFCreator
 		/// added.
 		/// </summary>
 		public __clsPDFCreator_EventProvider(object RCWofEventSource) => 
-			(this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) RCWofEventSource);
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) RCWofEventSource;
 
 		/// <summary>
 		/// Finalize is called directly here and then suppressed, so cleanup runs once now and not
