@@ -146,24 +146,25 @@ namespace Stubs
 		public void cConvertFile(string InputFilename, string OutputFilename, string SubFormat) => this.cConvertPostscriptfile(InputFilename, OutputFilename);
 		public void cConvertPostscriptfile(string InputFilename, string OutputFilename)
 		{
-			if (!File.Exists(InputFilename))
-			{
-				this.Error("file not found: " + InputFilename);
-				return;
-			}
+			if (!this.Found(InputFilename)) return;
 			File.Copy(InputFilename, OutputFilename, true);
 			this.cWriteToLogfile("converted " + InputFilename + " to " + OutputFilename);
 			this.Fire(sink => sink.eReady());
 		}
 		public void cPrintFile(string filename)
 		{
-			if (!File.Exists(filename))
-			{
-				this.Error("file not found: " + filename);
-				return;
-			}
+			if (!this.Found(filename)) return;
 			this.cAddPrintjob(filename);
 			this.Fire(sink => sink.eReady());
+		}
+		/// <summary>
+		/// A missing file is the error that eError tells of.
+		/// </summary>
+		private bool Found(string filename)
+		{
+			bool found = File.Exists(filename);
+			if (!found) this.Error("file not found: " + filename);
+			return found;
 		}
 		public void cPrintURL(string URL, int TimeBetweenLoadAndPrint) => this.cAddPrintjob(URL);
 		public void cPrintPDFCreatorTestpage() => this.cPrintPrinterTestpage(null);
