@@ -240,12 +240,9 @@ namespace PDFCreator
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			// The byte order follows the Guid(byte[]) layout, where the first three fields are
-			// little-endian. These bytes give the GUID of the __clsPDFCreator interface declared
-			// above, so the lookup finds the connection point for that event interface.
-			Guid riid = new Guid(new byte[] { 
-				0x6d, 0x2b, 0x2c, 0xf2, 0x89, 0x83, 0x5e, 0x4c, 0x92, 0xc9, 0x75, 0xab, 0xba, 0xd, 0x69, 0x43
-			 });
+			// The GUID of the __clsPDFCreator interface declared above, so the lookup finds the
+			// connection point for that event interface.
+			Guid riid = typeof(__clsPDFCreator).GUID;
 			// FindConnectionPoint fails with a COM exception if the source has no connection point
 			// for this IID. The list is created only after it succeeds.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
