@@ -239,14 +239,12 @@ namespace PDFCreator
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
 			// The GUID of the __clsPDFCreator interface declared above, so the lookup finds the
 			// connection point for that event interface.
 			Guid riid = typeof(__clsPDFCreator).GUID;
 			// FindConnectionPoint fails with a COM exception if the source has no connection point
 			// for this IID. The list is created only after it succeeds.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ppCP;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
