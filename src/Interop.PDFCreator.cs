@@ -264,17 +264,14 @@ namespace PDFCreator
 					{
 						this.Init();
 					}
-					__clsPDFCreator_SinkHelper pUnkSink = new __clsPDFCreator_SinkHelper();
-					int pdwCookie = 0;
+					__clsPDFCreator_SinkHelper sink = new __clsPDFCreator_SinkHelper();
 					// Each add makes its own sink and connection, so every handler gets its own
 					// cookie. eReady and eError sinks share one list, and each sink carries only
-					// the one delegate it was created for.
-					this.m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-					// The cookie is stored on the sink so that remove can pass it to Unadvise. A
-					// sink that is never removed stays advised.
-					pUnkSink.m_dwCookie = pdwCookie;
-					pUnkSink.m_eReadyDelegate = value;
-					this.m_aEventSinkHelpers.Add(pUnkSink);
+					// the one delegate it was created for. The cookie is stored on the sink so that
+					// remove can pass it to Unadvise. A sink that is never removed stays advised.
+					this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+					sink.m_eReadyDelegate = value;
+					this.m_aEventSinkHelpers.Add(sink);
 				}
 				finally
 				{
@@ -338,12 +335,10 @@ namespace PDFCreator
 					{
 						this.Init();
 					}
-					__clsPDFCreator_SinkHelper pUnkSink = new __clsPDFCreator_SinkHelper();
-					int pdwCookie = 0;
-					this.m_ConnectionPoint.Advise(pUnkSink, out pdwCookie);
-					pUnkSink.m_dwCookie = pdwCookie;
-					pUnkSink.m_eErrorDelegate = value;
-					this.m_aEventSinkHelpers.Add(pUnkSink);
+					__clsPDFCreator_SinkHelper sink = new __clsPDFCreator_SinkHelper();
+					this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+					sink.m_eErrorDelegate = value;
+					this.m_aEventSinkHelpers.Add(sink);
 				}
 				finally
 				{
