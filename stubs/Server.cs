@@ -48,7 +48,6 @@ namespace Stubs
 		private readonly OrderedDictionary printers = new OrderedDictionary();
 		private readonly List<string> printjobs = new List<string>();
 		private readonly StringBuilder logfile = new StringBuilder();
-		private string lastError;
 
 		public bool cStart(string Params, bool ForceInitialize) { this.cWriteToLogfile("started"); return true; }
 		public bool cClose() { this.cWriteToLogfile("closed"); return true; }
@@ -199,10 +198,12 @@ namespace Stubs
 		public void cWriteToLogfile(string LogStr) => this.logfile.AppendLine(LogStr);
 		public string cGetLogfile() => this.logfile.ToString();
 		public void cClearLogfile() => this.logfile.Clear();
-		public void cErrorClear() => this.lastError = null;
+		/// <summary>
+		/// Nothing reads a last error back, so the stand-in keeps none to clear.
+		/// </summary>
+		public void cErrorClear() { }
 		private void Error(string message)
 		{
-			this.lastError = message;
 			this.cWriteToLogfile("error: " + message);
 			this.Fire(sink => sink.eError());
 		}
